@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class CleanUpTimer : MonoBehaviour {
+ 
+	void Start () {
+	
+	}
+
+	void Update () {
+	
+	}
+}
