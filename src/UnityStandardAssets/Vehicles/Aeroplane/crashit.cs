@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace UnityStandardAssets.Vehicles.Aeroplane{
+	public class crashit : MonoBehaviour {
+
+		public bool planecrash;
+
+	}
+}
