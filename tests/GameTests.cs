@@ -196,7 +196,7 @@ public class GameTests {
 
 	[Fact]
 	public void AirplaneDamageCrashesAt200AndEjectsOnlyAPilotInside () {
-		foreach (var (speed, inPlane, crashes, inPlaneAfter) in new[] { (200f, true, true, false), (250f, false, true, false), (199f, true, false, true) }) {
+		foreach (var (speed, inPlane, crashes, inPlaneAfter) in new[] { (200f, true, true, false), (200f, false, true, false), (199f, true, false, true) }) {
 			var pilot = add<EnterAirPlane> ();
 			pilot.speed = speed;
 			pilot.inPlane = inPlane;
