@@ -171,6 +171,7 @@ public class GameTests {
 		Time.frame (5);
 		Assert.Equal ("", printed ());
 		GameObject.scene.Clear ();
+		Time.timeScale = 1f;
 		PlayerPrefs.SetInt ("NOADS", 1);
 		var ads = add<ShowVideoAdAfterTime> ();
 		Time.frame (10);
