@@ -23,6 +23,13 @@ namespace UnityEngine {
 
 		public void SetActive (bool value) { activeSelf = value; }
 
+		// Takes the object out of the scene; its MonoBehaviours get OnDestroy, as on a scene reload.
+		public static void Destroy (GameObject gameObject) {
+			scene.Remove (gameObject);
+			foreach (var behaviour in gameObject.components.OfType<MonoBehaviour> ())
+				behaviour.call ("OnDestroy");
+		}
+
 		public T GetComponent<T> () { return components.OfType<T> ().FirstOrDefault (); }
 
 		public T AddComponent<T> () where T : Component, new() {

@@ -101,6 +101,9 @@ public class GameTests {
 		next.CoinsText = add<Text> ();
 		Time.frame (1);
 		Assert.Equal ("1700", next.CoinsText.text);
+		GameObject.Destroy (coins.gameObject);
+		next.ShowRewardBasedAd ();
+		Assert.Equal ("2200", next.CoinsText.text);
 	}
 
 	[Fact]

@@ -36,6 +36,12 @@ namespace ObraNor{
 
         }
 
+        void OnDestroy ()
+		{
+            // The singleton outlives this component: a destroyed or reloaded copy must get no more rewards.
+            GoogleMobileAds.Api.RewardBasedVideoAd.Instance.OnAdRewarded -= this.HandleOnAdRewarded;
+        }
+
         public void LoadRewardBasedAd() {
             string adUnitId = "ca-app-pub-0000000000000000/0000000000";
             // Create an empty ad request.
