@@ -9,10 +9,7 @@ namespace GoogleMobileAds.Api {
 		}
 	}
 
-	public class Reward {
-		public string Type;
-		public double Amount;
-	}
+	public class Reward { }
 
 	public class RewardBasedVideoAd {
 		public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd ();

@@ -58,8 +58,6 @@ namespace ObraNor{
     /// Every reward adds a fixed 500 coins, whatever type and amount the ad reports.
     /// </summary>
     public void HandleOnAdRewarded(object sender, GoogleMobileAds.Api.Reward args) {
-        string type = args.Type;
-        double amount = args.Amount;
             rewardcoin();
 
     }
